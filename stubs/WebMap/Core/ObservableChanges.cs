@@ -21,7 +21,7 @@ namespace Miberia.WebMap.Common.Core
             where TValue : struct
         {
             var value = property.Compile()(observable);
-            return Changed(observable, property, value) ? value : null;
+            return Changed(observable, MemberName(property), value) ? value : null;
         }
 
         /// <summary>
@@ -34,19 +34,19 @@ namespace Miberia.WebMap.Common.Core
             var changes = new Dictionary<string, bool>();
             foreach (var handler in handlers)
             {
+                string name = MemberName(handler);
                 bool attached = handler.Compile()(observable) != null;
-                if (Changed(observable, handler, attached))
+                if (Changed(observable, name, attached))
                 {
-                    changes[MemberName(handler)] = attached;
+                    changes[name] = attached;
                 }
             }
             return changes;
         }
 
-        private static bool Changed(IObservable observable, LambdaExpression member, object value)
+        private static bool Changed(IObservable observable, string name, object value)
         {
             var last = sent.GetOrCreateValue(observable);
-            string name = MemberName(member);
             if (last.TryGetValue(name, out var previous) && Equals(previous, value))
             {
                 return false;
