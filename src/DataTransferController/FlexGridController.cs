@@ -48,7 +48,7 @@ namespace Miberia.Web.DataTransferController
             // verwendet. Sonst wird Item[0] als Header herangezogen.
             if (!ColumnsDefined(grid) && grid.Items.Count > 0)
             {
-                TakeFirstRowAsRowHeader(grid);
+                TakeFirstRowAsColumnHeaders(grid);
             }
 
             // Field names match the ones GetRowValues builds, so column definitions line up with
@@ -119,15 +119,15 @@ namespace Miberia.Web.DataTransferController
         private static JObject GetRowValues(FlexGridRow item)
         {
             var rowObj = new JObject();
-            for (int num = 0; num < item.RowContent.Length; num++)
+            for (int columnIndex = 0; columnIndex < item.RowContent.Length; columnIndex++)
             {
-                string content = item.RowContent[num];
-                string fieldName = "c_" + num.ToString("D3");
+                string content = item.RowContent[columnIndex];
+                string fieldName = "c_" + columnIndex.ToString("D3");
                 fieldName = GetValidFieldName(fieldName);
                 // CellsBackColor and CellsForeColor must be at least as long as RowContent, or
                 // indexing throws.
-                Color? backColor = item.CellsBackColor[num];
-                Color? foreColor = item.CellsForeColor[num];
+                Color? backColor = item.CellsBackColor[columnIndex];
+                Color? foreColor = item.CellsForeColor[columnIndex];
 
                 bool hasExtendedContent = backColor.HasValue || foreColor.HasValue;
                 if (hasExtendedContent)
@@ -154,14 +154,14 @@ namespace Miberia.Web.DataTransferController
         }
 
         /// <summary>
-        /// Transfers first row to row header
+        /// Transfers first row to column headers
         /// </summary>
-        private static void TakeFirstRowAsRowHeader(FlexGrid grid)
+        private static void TakeFirstRowAsColumnHeaders(FlexGrid grid)
         {
-            for (int y = 0; y < grid.Columns.Count; y++)
+            for (int columnIndex = 0; columnIndex < grid.Columns.Count; columnIndex++)
             {
-                DataGridViewColumn column = grid.Columns[y];
-                column.Text = grid.Items[0].RowContent[y];
+                DataGridViewColumn column = grid.Columns[columnIndex];
+                column.Text = grid.Items[0].RowContent[columnIndex];
             }
         }
 
