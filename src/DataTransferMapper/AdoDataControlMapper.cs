@@ -25,11 +25,11 @@ namespace Miberia.Web.DataTransferMapper
             if (dtObj.Text != null && dtObj.Text != observableObject.Text)
             {
                 observableObject.Text = dtObj.Text;
-            };
+            }
             if (dtObj.Name != null && dtObj.Name != observableObject.Name)
             {
                 observableObject.Name = dtObj.Name;
-            };
+            }
             // Booleans cannot be null, so Visible and Enabled are always written back; a transfer
             // object built without them resets both to false.
             observableObject.Visible = dtObj.Visible;
